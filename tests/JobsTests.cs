@@ -59,10 +59,11 @@ public class JobsTests
     [Fact]
     public void LaunchUrlHandsTheUrlAndActivityToThePlugin()
     {
-        var output = Output(() => new GameObject("tabs").AddComponent<CustomTabs>().LaunchURL("https://example.org"));
+        CustomTabs tabs = null;
+        var output = Output(() => (tabs = new GameObject("tabs").AddComponent<CustomTabs>()).LaunchURL("https://example.org"));
         Assert.Equal("DontDestroyOnLoad(tabs)\nLoad\nRun\nandlancer.unity.custom.web.TrueWeb.showWebView(https://example.org, "
             + "com.unity3d.player.UnityPlayer.currentActivity)\n", output);
-        Assert.NotNull(CustomTabs.tabs);
+        Assert.Same(tabs, CustomTabs.tabs);
     }
 
     [Fact]
