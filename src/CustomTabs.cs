@@ -32,9 +32,9 @@ public class CustomTabs : MonoBehaviour
         Debug.Log("Run");
         {
 
-            var pluginClass = new AndroidJavaClass("andlancer.unity.custom.web.TrueWeb");
+            using var pluginClass = new AndroidJavaClass("andlancer.unity.custom.web.TrueWeb");
             // currentActivity is the running Unity activity; the plugin needs it to show its view,
-            // and both Java references are released after the call.
+            // and all three Java references are released after the call.
             using (var playerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             using (var activity = playerClass.GetStatic<AndroidJavaObject>("currentActivity"))
                 pluginClass.CallStatic("showWebView", url, activity);
